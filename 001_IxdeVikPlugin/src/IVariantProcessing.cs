@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+
+namespace IxdeVik.Plugin
+{
+
+    /// <summary>
+    /// None means no processing settings are applied going into the plugin. ShowAll shows every
+    /// processing settings control.
+    /// </summary>
+    public enum ProcessingSettingsVisibility
+    {
+        /// <summary>
+        /// No processing settings should be applied going into the plugin
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// Show all processing settings controls.
+        /// </summary>
+        ShowAll
+    }
+
+    /// <summary>
+    /// The dictionary returned per action can use the keys defined in ProcessSettings.
+    /// </summary>
+    public interface IVariantProcessing
+    {
+        /// <param name="argAction">One of the actions, stablished when the plugin was registered,</param>
+        /// <returns>Settings.</returns>
+        IDictionary<string, object> GetProcessingSettingsForAction(PluginAction argAction);
+
+        /// <param name="argAction">One of the actions, stablished when the plugin was registered,</param>
+        /// <returns>Visibility.</returns>
+        ProcessingSettingsVisibility GetProcessingSettingsVisibilityForAction(PluginAction argAction);
+    }
+}
