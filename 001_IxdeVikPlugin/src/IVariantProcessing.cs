@@ -5,7 +5,7 @@ namespace IxdeVik.Plugin
 
     /// <summary>
     /// None means no processing settings are applied going into the plugin. ShowAll shows every
-    /// processing settings control.
+    /// processing settings control. Hidden applies the action's settings but shows no control.
     /// </summary>
     public enum ProcessingSettingsVisibility
     {
@@ -17,7 +17,12 @@ namespace IxdeVik.Plugin
         /// <summary>
         /// Show all processing settings controls.
         /// </summary>
-        ShowAll
+        ShowAll,
+
+        /// <summary>
+        /// Apply the settings for the action, but show no processing settings control.
+        /// </summary>
+        Hidden
     }
 
     /// <summary>

@@ -107,7 +107,7 @@ namespace PhotoPlugin
             {
                 {
                     "fileFormat",
-                    ProcessSettings.COProcessFileFormat.DNG
+                    ProcessSettings.COProcessFileFormat.COProcessFileFormatDNG
                 }
             };
         }
