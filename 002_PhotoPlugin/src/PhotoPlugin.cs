@@ -15,21 +15,23 @@ namespace PhotoPlugin
         private readonly PluginAction processAction;
         private readonly string[] nonRawExtensions = {".bmp", ".heic", ".heif", ".jpg", ".jpeg", ".jp2", ".j2k", ".tif", ".tiff", ".png", ".tga", ".webp", ".ppm", ".pgm", ".pbm", ".pnm"};
         /// <summary>
-        /// The stream is left open because BitmapImage reads from StreamSource when decoding.
+        /// The image is decoded on load, so the stream is closed once EndInit returns.
         /// </summary>
         BitmapImage getImage(string argPath){
-            Stream imageStreamSource = File.Open(argPath, FileMode.Open);
+            Stream imageStreamSource = File.OpenRead(argPath);
             BitmapImage bi = new BitmapImage();
             bi.BeginInit();
+            bi.CacheOption = BitmapCacheOption.OnLoad;
             bi.StreamSource = imageStreamSource;
             bi.EndInit();
+            imageStreamSource.Dispose();
             return bi;
         }
         public PhotoPlugin()
         {
             this.processAction = new PluginAction("Process with Topaz Photo AI", "processWithTopazPhotoAI")
             {
-                Image = (BitmapSource)getImage(Environment.CurrentDirectory + "/icon.png"),
+                Image = (BitmapSource)getImage(Path.Combine(Path.GetDirectoryName(typeof(PhotoPlugin).Assembly.Location), "icon.png")),
             };
         }
 
@@ -61,6 +63,7 @@ namespace PhotoPlugin
             DateTime currTime = DateTime.Now;
             var key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Topaz Labs LLC\Topaz Photo AI");
             var installDir = key?.GetValue("InstallDir")?.ToString();
+            key?.Dispose();
             var exePath = installDir == null ? null : Path.Combine(installDir, "Topaz Photo AI.exe");
             // File.Exists returns false for a null path, so a missing registry key or value falls
             // through to the error branch.
