@@ -31,7 +31,7 @@ namespace PhotoPlugin
         {
             this.processAction = new PluginAction("Process with Topaz Photo AI", "processWithTopazPhotoAI")
             {
-                Image = (BitmapSource)getImage(Path.Combine(Path.GetDirectoryName(typeof(PhotoPlugin).Assembly.Location), "icon.png")),
+                Image = getImage(Path.Combine(Path.GetDirectoryName(typeof(PhotoPlugin).Assembly.Location), "icon.png")),
             };
         }
 
@@ -60,7 +60,7 @@ namespace PhotoPlugin
         {
             // Results are accepted only if their last-write time is after this moment, so a file
             // left untouched by the enhancer is not handed back.
-            DateTime currTime = DateTime.Now;
+            DateTime startTime = DateTime.Now;
             var key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Topaz Labs LLC\Topaz Photo AI");
             var installDir = key?.GetValue("InstallDir")?.ToString();
             key?.Dispose();
@@ -91,13 +91,13 @@ namespace PhotoPlugin
                 Task.WaitAll(handles);
                 var results = argPluginTask.Files
                     .Select(path => nonRawExtensions.Contains(Path.GetExtension(path).ToLower()) ? path : Path.ChangeExtension(path, "dng"))
-                    .Where(path => File.Exists(path) && File.GetLastWriteTime(path) > currTime);
-                var resultsVec = results.ToArray();
+                    .Where(path => File.Exists(path) && File.GetLastWriteTime(path) > startTime)
+                    .ToArray();
                 // If no file was written after the start time, the edit is reported as cancelled
                 // rather than returning an empty result.
-                return resultsVec.Length == 0
+                return results.Length == 0
                     ? throw new PluginOperationCancelled()
-                    : new PluginActionImageResult(resultsVec);
+                    : new PluginActionImageResult(results);
             } else {
                 throw new PluginException("Cannot open Topaz Photo AI");
             }
@@ -109,7 +109,7 @@ namespace PhotoPlugin
             return new Dictionary<string, object>
             {
                 {
-                    "fileFormat",
+                    ProcessSettings.COProcessFileFormatKey,
                     ProcessSettings.COProcessFileFormat.COProcessFileFormatDNG
                 }
             };
