@@ -104,7 +104,7 @@ namespace IxdeVik.Plugin
             // Entries is copied into a new list, so later changes to the caller's sequence do not
             // affect it. Null stays null.
             Entries = argEntries != null ?
-                   argEntries.ToList() as IEnumerable<ListEntry> :
+                   argEntries.ToList() :
                    null;
         }
     }

@@ -1,5 +1,3 @@
-using System.Dynamic;
-
 namespace IxdeVik.Plugin
 {
     /// <summary>

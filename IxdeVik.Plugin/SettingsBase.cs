@@ -49,19 +49,19 @@ namespace IxdeVik.Plugin
                     }
                     switch (element)
                     {
-                        case ItemsGroup inc:
-                            if (inc.Items == null)
+                        case ItemsGroup itemsGroup:
+                            if (itemsGroup.Items == null)
                             {
                                 // This continue moves on to the next element of the group, not
                                 // just out of the switch.
                                 continue;
                             }
-                            foreach ( var i in inc.Items )
+                            foreach ( var item in itemsGroup.Items )
                             {
                                 // The Id comparison is ordinal and case-sensitive.
-                                if ( i.Id == argId )
+                                if ( item.Id == argId )
                                 {
-                                    return i;
+                                    return item;
                                 }
                             }
                             break;
